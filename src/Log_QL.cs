@@ -52,7 +52,7 @@ public class Log_QL
         if (LogType == QL_Log_Type.LT_None)
             return;
 
-        // LT_Assert and LT_Info have no case and are dropped silently.
+        // LT_Assert goes to the error handler; LT_Info has no case and is dropped silently.
         switch(type)
         {
             case QL_Log_Type.LT_Debug:
@@ -61,6 +61,7 @@ public class Log_QL
                 if (OnOutput_Debug != null) OnOutput_Debug(msg);
                 break;
 
+            case QL_Log_Type.LT_Assert:
             case QL_Log_Type.LT_Error:
                 if (OnOutput_Error != null) OnOutput_Error(msg);
                 break;

@@ -19,13 +19,14 @@ public class LogTests
         Log_QL.Debug(42);
         Log_QL.Warn("careful");
         Log_QL.Error(new InvalidOperationException("bad"));
+        Log_QL.Assert("x");
     }
 
     [Fact]
     public void EachLevelReachesOnlyItsOwnHandler()
     {
         LogAll();
-        Assert.Equal(new[] { "D 42", "W careful", "E " + new InvalidOperationException("bad") }, got);
+        Assert.Equal(new[] { "D 42", "W careful", "E " + new InvalidOperationException("bad"), "E x" }, got);
     }
 
     [Fact]
@@ -36,13 +37,12 @@ public class LogTests
         Assert.Empty(got);
         Log_QL.LogType = QL_Log_Type.LT_All;
         LogAll();
-        Assert.Equal(3, got.Count);
+        Assert.Equal(4, got.Count);
     }
 
     [Fact]
-    public void AssertAndNullHandlerGoNowhere()
+    public void NullHandlerGoesNowhere()
     {
-        Log_QL.Assert("x");
         Log_QL.OnOutput_Debug = null;
         Log_QL.Debug("y");
         Assert.Empty(got);
